@@ -1,0 +1,461 @@
+using System;
+
+class Interface
+{
+ public static void Main()
+  {
+   string userchoice;
+   string p1, p2, p3;
+   bool figure;
+    // This version string is printed at start-up and again by the "info" command.
+    string self = "1.1";
+    System.Console.WriteLine("Developed by Alex Sample, Version: {0}", self);
+    // The menu loops forever; only the "exit" command ends the program.
+    while(true)
+    {
+     System.Console.WriteLine(" ");
+     System.Console.WriteLine("What do you want to do?");
+     System.Console.Write("User:");
+     userchoice = System.Console.ReadLine();
+     // The commands are matched exactly and with case, so "AN" works but "an" or "add numbers "
+     // with a trailing space falls to the default case.
+     switch(userchoice)
+     {
+      case "add numbers":
+      case "AN":
+       System.Console.WriteLine("You wish to add numbers.");
+       System.Console.Write("number 1:");
+       userchoice = System.Console.ReadLine();
+       // Double.Parse reads the text using the current culture, so the decimal separator depends
+       // on the machine's settings.
+       double ta = System.Double.Parse(userchoice);
+       System.Console.Write("number 2:");
+       userchoice = System.Console.ReadLine();
+       double tb = System.Double.Parse(userchoice);
+       double res = ta+tb;
+       // Write leaves the cursor on the same line; the blank line printed at the top of the loop
+       // separates it from the next prompt.
+       System.Console.Write("The answer is {0}", res);
+       break;
+
+      case "subtract numbers":
+      case "SN":
+       System.Console.WriteLine("You wish to subtract numbers.");
+       System.Console.Write("number 1:");
+       userchoice = System.Console.ReadLine();
+       double tc = System.Double.Parse(userchoice);
+       System.Console.Write("number 2:");
+       userchoice = System.Console.ReadLine();
+       double td = System.Double.Parse(userchoice);
+       double res2 = tc-td;
+       System.Console.Write("The answer is {0}", res2);
+       break;
+
+      case "multiplikate numbers":
+      case "MN":
+       System.Console.WriteLine("You wish to multiplikate numbers.");
+       System.Console.Write("number 1:");
+       userchoice = System.Console.ReadLine();
+       double te = System.Double.Parse(userchoice);
+       System.Console.Write("number 2:");
+       userchoice = System.Console.ReadLine();
+       double tf = System.Double.Parse(userchoice);
+       double res3 = te*tf;
+       System.Console.Write("The answer is {0}", res3);
+       break;
+
+      case "dividide numbers":
+      case "DN":
+       System.Console.WriteLine("You wish to dividide numbers.");
+       System.Console.Write("number 1:");
+       userchoice = System.Console.ReadLine();
+       double tg = System.Double.Parse(userchoice);
+       System.Console.Write("number 2:");
+       userchoice = System.Console.ReadLine();
+       double th = System.Double.Parse(userchoice);
+       // Division of doubles does not throw on zero: 1/0 gives Infinity and 0/0 gives NaN.
+       double res4 = tg/th;
+       System.Console.Write("The answer is {0}", res4);
+       break;
+
+      case "sort numbers":
+      case "SON":
+       System.Console.WriteLine("You wish to sort numbers");
+       int a;
+       int[] array;
+       System.Console.Write("How many numbers?: ");
+       a = int.Parse(System.Console.ReadLine());
+       // The count fixes the array size; 0 prints only the header line, and a negative count makes
+       // the array allocation throw.
+       array = new int[a];
+       for(int i = 0; i < a; i++)
+       {
+        // The prompt counts from 0, so the first number is shown as "number0:".
+        System.Console.Write("number"+i+":");
+        array[i] = int.Parse(System.Console.ReadLine());
+       }
+       System.Console.WriteLine("Here are the numbers in order:");
+       // Array.Sort orders the whole numbers ascending in place, so the loop below prints from
+       // smallest to largest.
+       System.Array.Sort(array);
+       for(int i = 0; i < a; i++)
+       {
+        System.Console.WriteLine(array[i]);
+       }
+       break;
+
+      case "help":
+       System.Console.WriteLine("List of useable commands, (shortcuts):");
+       System.Console.WriteLine(" ");
+       System.Console.WriteLine("For fast acces use commands in parenthesis");
+       System.Console.WriteLine(" ");
+       System.Console.WriteLine("add numbers (AN)");
+       System.Console.WriteLine("subtract numbers (SN)");
+       System.Console.WriteLine("multiplikate numbers (MN)");
+       System.Console.WriteLine("dividide numbers (DN)");
+       System.Console.WriteLine("sort numbers (SON)");
+       System.Console.WriteLine("calculate area (CA)");
+       System.Console.WriteLine("     -triangle (T)");
+       System.Console.WriteLine("     -square (S)");
+       System.Console.WriteLine("     -circle (C)");
+       System.Console.WriteLine("calculate perimeter (CP)");
+       System.Console.WriteLine("     -triangle (T)");
+       System.Console.WriteLine("     -square (S)");
+       System.Console.WriteLine("     -circle (C)");
+       System.Console.WriteLine("calculate volume (CV)");
+       System.Console.WriteLine("     -prism (P)");
+       System.Console.WriteLine("     -cube (C)");
+       System.Console.WriteLine("     -sphere (S)");
+       System.Console.WriteLine("pythagoras (P)");
+       System.Console.WriteLine("info");
+       break;
+
+      case "exit":
+       System.Console.WriteLine("bye!");
+       // Environment.Exit ends the process right away, so the break after it is never reached.
+       System.Environment.Exit(0);
+       break;
+
+      case "info":
+       System.Console.WriteLine("Here is the information about this program:");
+       System.Console.WriteLine(" ");
+       System.Console.Write("This program is used for calculating simpel math problems, og more complex stuff like sorting numbers, using pythagoras, calculating areal, perimeter and volume.");
+       System.Console.WriteLine(" ");
+       System.Console.WriteLine("Disclaimer: NO responsibility is taken for miss calculatings.");
+       System.Console.WriteLine(" ");
+       System.Console.WriteLine("Developed by Alex Sample");
+       System.Console.WriteLine("Version: {0}", self);
+       System.Console.WriteLine("Homepage: http://calc-tool.example/");
+       break;
+
+      case "calculate area":
+      case "CA":
+       System.Console.WriteLine("You wish to calculate area.");
+       // The figure menu repeats until a known figure is picked; only a successful calculation
+       // sets figure to true, and the default case leaves it false so the question is asked again.
+       figure = false;
+       while(!figure)
+       {
+       System.Console.Write("what figure do you have?");
+       userchoice = System.Console.ReadLine();
+       switch(userchoice)
+        {
+        case "square":
+        case "S":
+         System.Console.WriteLine("You wish to calculate area of a square.");
+         System.Console.WriteLine("-------");
+         System.Console.WriteLine("|     |");
+         System.Console.WriteLine("|     | Length ");
+         System.Console.WriteLine("|     |");
+         System.Console.WriteLine("-------");
+         System.Console.WriteLine(" Width ");
+         System.Console.WriteLine(" ");
+         System.Console.Write("Length:");
+         userchoice = System.Console.ReadLine();
+         double l = System.Double.Parse(userchoice);
+         System.Console.Write("Width:");
+         userchoice = System.Console.ReadLine();
+         double w = System.Double.Parse(userchoice);
+         double ares = l*w;
+         System.Console.WriteLine("The area of the square is: {0}",ares);
+         figure = true;
+         break;
+
+        case "triangle":
+        case "T":
+         System.Console.WriteLine("You wish to calculate area of a triangle.");
+         System.Console.WriteLine("     /|");
+         System.Console.WriteLine("    / |");
+         System.Console.WriteLine("   /  |");
+         System.Console.WriteLine("  /   | Height");
+         System.Console.WriteLine(" /    |");
+         System.Console.WriteLine("/     |");
+         System.Console.WriteLine("-------");
+         System.Console.WriteLine(" Length ");
+         System.Console.WriteLine(" ");
+         System.Console.WriteLine("Length:");
+         userchoice = System.Console.ReadLine();
+         double length = System.Double.Parse(userchoice);
+         System.Console.WriteLine("Height:");
+         userchoice = System.Console.ReadLine();
+         double height = System.Double.Parse(userchoice);
+         // Half of base times height: length 6 and height 4 give 24/2 = 12.
+         double hel = length*height;
+         double tares = hel/2;
+         System.Console.WriteLine("The area of the triangle is: {0}",tares);
+         figure = true;
+         break;
+
+        case "circle":
+        case "C":
+         System.Console.WriteLine("You wish to calculate area of a circle.");
+         System.Console.WriteLine("radius:");
+         userchoice = System.Console.ReadLine();
+         double cira = System.Double.Parse(userchoice);
+         // Area is r² times pi; radius 2 gives 4*3.1415926535, about 12.566.
+         double cird = cira*cira;
+         double cirares = cird*3.1415926535;
+         System.Console.WriteLine("The area of the circle is: {0}",cirares);
+         figure = true;
+         break;
+         
+         default:
+          System.Console.WriteLine("`{0}` is not a valid choice", userchoice);
+         break;
+        }
+       }
+       break;
+
+      case "pythagoras":
+      case "P":
+       System.Console.WriteLine("You wish to use pythagoras");
+       System.Console.WriteLine("Enter your values, if you do not know them, then enter letter or nothing");
+       string num;
+       // "0" means no unknown side was entered; the switches below set it to "1", "2" or "3" for
+       // a, b or c.
+       num = "0";
+       System.Console.Write("a=");
+       p1 = System.Console.ReadLine();
+       switch(p1)
+       {
+        case "a":
+        case "A":
+        // A single space or an empty line counts as unknown, as does the side's own letter in
+        // either case.
+        case " ":
+        case "":
+         num = "1";
+        break;
+        default:
+        break;
+       }
+       System.Console.Write("b=");
+       p2 = System.Console.ReadLine();
+       switch(p2)
+       {
+        case "b":
+        case "B":
+        case " ":
+        case "":
+         num = "2";
+        break;
+        default:
+        break;
+       }
+       System.Console.Write("c=");
+       p3 = System.Console.ReadLine();
+       switch(p3)
+       {
+        case "c":
+        case "C":
+        case " ":
+        case "":
+         num = "3";
+        break;
+        default:
+        break;
+       }
+       // Each unknown prompt overwrites num, so if several sides are left blank only the last one
+       // counts; if none is blank, num stays "0" and nothing is printed.
+       switch(num)
+       {
+        // c is the hypotenuse, so a = sqrt(c² - b²); c=5, b=4 gives a=3. If b is larger than c the
+        // difference is negative and Math.Sqrt returns NaN.
+        case "1":
+         double b2 = double.Parse(p2);
+         double c2 = double.Parse(p3);
+         double fas = c2*c2 - b2*b2;
+         System.Console.WriteLine("a={0}",System.Math.Sqrt(fas));
+        break;
+        // The same as the case above with a and b swapped: c=5, a=3 gives b=4.
+        case "2":
+         double a2 = double.Parse(p1);
+         double c21 = double.Parse(p3);
+         double b22 = c21*c21 - a2*a2;
+         System.Console.WriteLine("b={0}",System.Math.Sqrt(b22));
+        break;
+        // Both legs are known, so c = sqrt(a² + b²); a=3, b=4 gives c=5.
+        case "3":
+         double a21 = double.Parse(p1);
+         double b21 = double.Parse(p2);
+         double c22 = a21*a21 + b21*b21;
+         System.Console.WriteLine(" ");
+         System.Console.WriteLine("c={0}",System.Math.Sqrt(c22));
+        break;
+       }
+       break;
+
+      case "calculate perimeter":
+      case "CP":
+       System.Console.WriteLine("You wish to calculate perimeter.");
+       figure = false;
+       while(!figure)
+       {
+       System.Console.Write("What figure do you have?:");
+       userchoice = System.Console.ReadLine();
+       switch(userchoice)
+        { 
+        case "square":
+        case "S":
+         System.Console.WriteLine("You wish to calculate perimeter of a square");
+         System.Console.WriteLine("-------");
+         System.Console.WriteLine("|     |");
+         System.Console.WriteLine("|     | Length ");
+         System.Console.WriteLine("|     |");
+         System.Console.WriteLine("-------");
+         System.Console.WriteLine(" Width ");
+         System.Console.WriteLine(" ");
+         System.Console.Write("Length:");
+         userchoice = System.Console.ReadLine();
+         double l = System.Double.Parse(userchoice);
+         System.Console.Write("Width:");
+         userchoice = System.Console.ReadLine();
+         double w = System.Double.Parse(userchoice);
+         // Two of each side, so length 3 and width 2 give 10; the shape is treated as a rectangle,
+         // not only a square.
+         double hel = w+w+l+l;
+         System.Console.WriteLine("The perimeter of the square is: {0}",hel);
+         figure = true;
+         break;
+    
+        case "triangle":
+        case "T":
+         System.Console.WriteLine("You wish to calculate perimeter of a triangle");
+         System.Console.WriteLine("     /|");
+         System.Console.WriteLine("    / |");
+         System.Console.WriteLine("   /  |");
+         System.Console.WriteLine("  /   | Height");
+         System.Console.WriteLine(" /    |");
+         System.Console.WriteLine("/     |");
+         System.Console.WriteLine("-------");
+         System.Console.WriteLine(" Length ");
+         System.Console.WriteLine(" ");
+         System.Console.Write("Length");
+         userchoice = System.Console.ReadLine();
+         double len = Double.Parse(userchoice);
+         System.Console.Write("Height");
+         userchoice = System.Console.ReadLine();
+         double hei = Double.Parse(userchoice);
+         // The drawn triangle is right-angled, so the third side is the hypotenuse sqrt(len² +
+         // hei²); length 3 and height 4 give 3+4+5 = 12.
+         double trhei = hei*hei;
+         double trlen = len*len;
+         double trcomb = trhei+trlen;
+         double trtot = len+hei+System.Math.Sqrt(trcomb);
+         System.Console.WriteLine("the perimeter of the triangle is: {0}",trtot);
+         figure = true;
+         break;
+
+        case "circle":
+        case "C":
+         System.Console.WriteLine("You wish to calculate perimeter of a circle");
+         System.Console.Write("radius?:");
+         userchoice = System.Console.ReadLine();
+         double cir = System.Double.Parse(userchoice);
+         // Circumference is 2r times pi; radius 1 gives about 6.283.
+         double cirres = (cir+cir)*3.1415926535;
+         System.Console.WriteLine("The perimeter of the circle is: {0}",cirres);
+         figure = true;
+         break;
+
+         default:
+          System.Console.WriteLine("`{0}` is not a valid choice", userchoice);
+         break;
+       }
+     }
+       break;
+
+      case "calculate volume":
+      case "CV":
+       System.Console.WriteLine("You wish to calculate volume.");
+       // There is no default case here, so an unknown figure name prints nothing and the question
+       // is simply asked again.
+       figure = false;
+       while(!figure)
+       {
+       System.Console.Write("What figure do you have?:");
+       userchoice = System.Console.ReadLine();
+       switch(userchoice)
+        {
+        case "cube":
+        case "C":
+         System.Console.WriteLine("Length?:");
+         string l = System.Console.ReadLine();
+         System.Console.WriteLine("Width?:");
+         string w = System.Console.ReadLine();
+         System.Console.WriteLine("Height?:");
+         string h = System.Console.ReadLine();
+         double lc = double.Parse(l);
+         double wc = double.Parse(w);
+         double hc = double.Parse(h);
+         // Length, width and height are all read, so any box works: 2, 3 and 4 give 24.
+         double cre = lc*wc*hc;
+         System.Console.WriteLine("The volume of the cube is: {0}",cre);
+         figure = true;
+        break;
+
+        case "prism":
+        case "P":
+         System.Console.WriteLine("Triangle area?:");
+         string prism1 = System.Console.ReadLine();
+         System.Console.WriteLine("Height?:");
+         string prism2 = System.Console.ReadLine();
+         double pism1 = double.Parse(prism1);
+         double pism2 = double.Parse(prism2);
+         // The prism volume is the given triangle area times the height, so the triangle area must
+         // be worked out beforehand.
+         double presmres = pism1*pism2;
+         System.Console.WriteLine("The volume of the prism is: {0}", presmres);
+         figure = true;
+        break;
+
+        case "sphere":
+        case "S":
+         System.Console.WriteLine("Radius?:");
+         string sph = System.Console.ReadLine();
+         double spr = double.Parse(sph);
+         // The product is evaluated left to right, so spr*spr*spr is already a double before
+         // "*4/3" and the division is not integer division; radius 2 gives 8*4/3*pi, about 33.51.
+         double spres = spr*spr*spr*4/3*3.141592653589;
+         System.Console.WriteLine("The volume of the sphere is: {0}", spres);
+         figure = true;
+        break;
+       }
+      }
+       break;
+
+      // This command is accepted but does no calculation and is not listed by "help".
+      case "add equation":
+       System.Console.WriteLine("You wish to add equation.");
+       System.Console.WriteLine("This feature is not developed yet, look for updates of this program");
+       break;
+
+
+      default:
+       System.Console.WriteLine("`{0}` is not a valid choice", userchoice);
+       System.Console.WriteLine("Enter `help` for more information");
+       break;
+     }
+  }
+ }
+}
