@@ -16,7 +16,7 @@ public class InterfaceTests
    var output = child.StandardOutput.ReadToEndAsync();
    child.StandardInput.Write(input + "\nexit\n");
    child.StandardInput.Close();
-   if(!child.WaitForExit(20000))
+   if(!child.WaitForExit(10000))
    {
     child.Kill(true);
     Assert.Fail("The program did not end: " + input);
