@@ -10,13 +10,18 @@ class Interface
     // This version string is printed at start-up and again by the "info" command.
     string self = "1.1";
     System.Console.WriteLine("Developed by Alex Sample, Version: {0}", self);
-    // The menu loops forever; only the "exit" command ends the program.
+    // The menu loops until the "exit" command or the end of the input ends the program.
     while(true)
     {
      System.Console.WriteLine(" ");
      System.Console.WriteLine("What do you want to do?");
      System.Console.Write("User:");
      userchoice = System.Console.ReadLine();
+     // The end of the input ends the program.
+     if(userchoice == null) break;
+     // A bad number in any command is reported and the menu asks again.
+     try
+     {
      // The commands are matched exactly and with case, so "AN" works but "an" or "add numbers "
      // with a trailing space falls to the default case.
      switch(userchoice)
@@ -86,7 +91,7 @@ class Interface
        System.Console.Write("How many numbers?: ");
        a = int.Parse(System.Console.ReadLine());
        // The count fixes the array size; 0 prints only the header line, and a negative count makes
-       // the array allocation throw.
+       // the array allocation throw, which is reported like a bad number.
        array = new int[a];
        for(int i = 0; i < a; i++)
        {
@@ -151,10 +156,10 @@ class Interface
       case "calculate area":
       case "CA":
        System.Console.WriteLine("You wish to calculate area.");
-       // The figure menu repeats until a known figure is picked; only a successful calculation
-       // sets figure to true, and the default case leaves it false so the question is asked again.
+       // The figure menu repeats until a known figure is picked or the input ends; only a successful
+       // calculation sets figure to true, and the default case leaves it false so the question is asked again.
        figure = false;
-       while(!figure)
+       while(!figure && userchoice != null)
        {
        System.Console.Write("what figure do you have?");
        userchoice = System.Console.ReadLine();
@@ -309,7 +314,7 @@ class Interface
       case "CP":
        System.Console.WriteLine("You wish to calculate perimeter.");
        figure = false;
-       while(!figure)
+       while(!figure && userchoice != null)
        {
        System.Console.Write("What figure do you have?:");
        userchoice = System.Console.ReadLine();
@@ -391,7 +396,7 @@ class Interface
        // There is no default case here, so an unknown figure name prints nothing and the question
        // is simply asked again.
        figure = false;
-       while(!figure)
+       while(!figure && userchoice != null)
        {
        System.Console.Write("What figure do you have?:");
        userchoice = System.Console.ReadLine();
@@ -455,6 +460,11 @@ class Interface
        System.Console.WriteLine("`{0}` is not a valid choice", userchoice);
        System.Console.WriteLine("Enter `help` for more information");
        break;
+     }
+     }
+     catch(System.Exception e) when (e is System.FormatException || e is System.OverflowException || e is System.ArgumentNullException)
+     {
+      System.Console.WriteLine(e.Message);
      }
   }
  }

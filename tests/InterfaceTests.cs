@@ -31,6 +31,8 @@ public class InterfaceTests
  [InlineData("MN\n3\n7", "The answer is 21")]
  [InlineData("DN\n7\n2", "The answer is 3.5")]
  [InlineData("SON\n3\n5\n-1\n3", "Here are the numbers in order:\n-1\n3\n5\n")]
+ [InlineData("AN\nabc\nAN\n1\n2", "number 1:The input string 'abc' was not in a correct format.\n", "The answer is 3")]
+ [InlineData("SON\n-1\nSON\n0", "How many numbers?: Arithmetic operation resulted in an overflow.\n", "Here are the numbers in order:")]
  [InlineData("CA\nS\n3\n2", "The area of the square is: 6")]
  [InlineData("CA\ntriangle\n6\n4", "The area of the triangle is: 12")]
  [InlineData("CA\nhexagon\nC\n2", "`hexagon` is not a valid choice\nwhat figure do you have?", "The area of the circle is: 12.566370614")]
