@@ -5,11 +5,11 @@ class Interface
  public static void Main()
   {
    string userchoice;
-   string p1, p2, p3;
+   string a, b, c;
    bool figure;
     // This version string is printed at start-up and again by the "info" command.
-    string self = "1.1";
-    System.Console.WriteLine("Developed by Alex Sample, Version: {0}", self);
+    string version = "1.1";
+    System.Console.WriteLine("Developed by Alex Sample, Version: {0}", version);
     // The menu loops until the "exit" command or the end of the input ends the program.
     while(true)
     {
@@ -33,14 +33,14 @@ class Interface
        userchoice = System.Console.ReadLine();
        // Double.Parse reads the text using the current culture, so the decimal separator depends
        // on the machine's settings.
-       double ta = System.Double.Parse(userchoice);
+       double augend = System.Double.Parse(userchoice);
        System.Console.Write("number 2:");
        userchoice = System.Console.ReadLine();
-       double tb = System.Double.Parse(userchoice);
-       double res = ta+tb;
+       double addend = System.Double.Parse(userchoice);
+       double sum = augend+addend;
        // Write leaves the cursor on the same line; the blank line printed at the top of the loop
        // separates it from the next prompt.
-       System.Console.Write("The answer is {0}", res);
+       System.Console.Write("The answer is {0}", sum);
        break;
 
       case "subtract numbers":
@@ -48,12 +48,12 @@ class Interface
        System.Console.WriteLine("You wish to subtract numbers.");
        System.Console.Write("number 1:");
        userchoice = System.Console.ReadLine();
-       double tc = System.Double.Parse(userchoice);
+       double minuend = System.Double.Parse(userchoice);
        System.Console.Write("number 2:");
        userchoice = System.Console.ReadLine();
-       double td = System.Double.Parse(userchoice);
-       double res2 = tc-td;
-       System.Console.Write("The answer is {0}", res2);
+       double subtrahend = System.Double.Parse(userchoice);
+       double difference = minuend-subtrahend;
+       System.Console.Write("The answer is {0}", difference);
        break;
 
       case "multiplikate numbers":
@@ -61,12 +61,12 @@ class Interface
        System.Console.WriteLine("You wish to multiplikate numbers.");
        System.Console.Write("number 1:");
        userchoice = System.Console.ReadLine();
-       double te = System.Double.Parse(userchoice);
+       double multiplicand = System.Double.Parse(userchoice);
        System.Console.Write("number 2:");
        userchoice = System.Console.ReadLine();
-       double tf = System.Double.Parse(userchoice);
-       double res3 = te*tf;
-       System.Console.Write("The answer is {0}", res3);
+       double multiplier = System.Double.Parse(userchoice);
+       double product = multiplicand*multiplier;
+       System.Console.Write("The answer is {0}", product);
        break;
 
       case "dividide numbers":
@@ -74,38 +74,38 @@ class Interface
        System.Console.WriteLine("You wish to dividide numbers.");
        System.Console.Write("number 1:");
        userchoice = System.Console.ReadLine();
-       double tg = System.Double.Parse(userchoice);
+       double dividend = System.Double.Parse(userchoice);
        System.Console.Write("number 2:");
        userchoice = System.Console.ReadLine();
-       double th = System.Double.Parse(userchoice);
+       double divisor = System.Double.Parse(userchoice);
        // Division of doubles does not throw on zero: 1/0 gives Infinity and 0/0 gives NaN.
-       double res4 = tg/th;
-       System.Console.Write("The answer is {0}", res4);
+       double quotient = dividend/divisor;
+       System.Console.Write("The answer is {0}", quotient);
        break;
 
       case "sort numbers":
       case "SON":
        System.Console.WriteLine("You wish to sort numbers");
-       int a;
-       int[] array;
+       int count;
+       int[] numbers;
        System.Console.Write("How many numbers?: ");
-       a = int.Parse(System.Console.ReadLine());
+       count = int.Parse(System.Console.ReadLine());
        // The count fixes the array size; 0 prints only the header line, and a negative count makes
        // the array allocation throw, which is reported like a bad number.
-       array = new int[a];
-       for(int i = 0; i < a; i++)
+       numbers = new int[count];
+       for(int i = 0; i < count; i++)
        {
         // The prompt counts from 0, so the first number is shown as "number0:".
         System.Console.Write("number"+i+":");
-        array[i] = int.Parse(System.Console.ReadLine());
+        numbers[i] = int.Parse(System.Console.ReadLine());
        }
        System.Console.WriteLine("Here are the numbers in order:");
        // Array.Sort orders the whole numbers ascending in place, so the loop below prints from
        // smallest to largest.
-       System.Array.Sort(array);
-       for(int i = 0; i < a; i++)
+       System.Array.Sort(numbers);
+       for(int i = 0; i < count; i++)
        {
-        System.Console.WriteLine(array[i]);
+        System.Console.WriteLine(numbers[i]);
        }
        break;
 
@@ -149,7 +149,7 @@ class Interface
        System.Console.WriteLine("Disclaimer: NO responsibility is taken for miss calculatings.");
        System.Console.WriteLine(" ");
        System.Console.WriteLine("Developed by Alex Sample");
-       System.Console.WriteLine("Version: {0}", self);
+       System.Console.WriteLine("Version: {0}", version);
        System.Console.WriteLine("Homepage: http://calc-tool.example/");
        break;
 
@@ -181,8 +181,8 @@ class Interface
          System.Console.Write("Width:");
          userchoice = System.Console.ReadLine();
          double w = System.Double.Parse(userchoice);
-         double ares = l*w;
-         System.Console.WriteLine("The area of the square is: {0}",ares);
+         double squareArea = l*w;
+         System.Console.WriteLine("The area of the square is: {0}",squareArea);
          figure = true;
          break;
 
@@ -206,8 +206,8 @@ class Interface
          double height = System.Double.Parse(userchoice);
          // Half of base times height: length 6 and height 4 give 24/2 = 12.
          double hel = length*height;
-         double tares = hel/2;
-         System.Console.WriteLine("The area of the triangle is: {0}",tares);
+         double triangleArea = hel/2;
+         System.Console.WriteLine("The area of the triangle is: {0}",triangleArea);
          figure = true;
          break;
 
@@ -216,11 +216,11 @@ class Interface
          System.Console.WriteLine("You wish to calculate area of a circle.");
          System.Console.WriteLine("radius:");
          userchoice = System.Console.ReadLine();
-         double cira = System.Double.Parse(userchoice);
+         double radius = System.Double.Parse(userchoice);
          // Area is r² times pi; radius 2 gives 4*3.1415926535, about 12.566.
-         double cird = cira*cira;
-         double cirares = cird*3.1415926535;
-         System.Console.WriteLine("The area of the circle is: {0}",cirares);
+         double cird = radius*radius;
+         double circleArea = cird*3.1415926535;
+         System.Console.WriteLine("The area of the circle is: {0}",circleArea);
          figure = true;
          break;
          
@@ -235,13 +235,13 @@ class Interface
       case "P":
        System.Console.WriteLine("You wish to use pythagoras");
        System.Console.WriteLine("Enter your values, if you do not know them, then enter letter or nothing");
-       string num;
+       string unknown;
        // "0" means no unknown side was entered; the switches below set it to "1", "2" or "3" for
        // a, b or c.
-       num = "0";
+       unknown = "0";
        System.Console.Write("a=");
-       p1 = System.Console.ReadLine();
-       switch(p1)
+       a = System.Console.ReadLine();
+       switch(a)
        {
         case "a":
         case "A":
@@ -249,61 +249,61 @@ class Interface
         // either case.
         case " ":
         case "":
-         num = "1";
+         unknown = "1";
         break;
         default:
         break;
        }
        System.Console.Write("b=");
-       p2 = System.Console.ReadLine();
-       switch(p2)
+       b = System.Console.ReadLine();
+       switch(b)
        {
         case "b":
         case "B":
         case " ":
         case "":
-         num = "2";
+         unknown = "2";
         break;
         default:
         break;
        }
        System.Console.Write("c=");
-       p3 = System.Console.ReadLine();
-       switch(p3)
+       c = System.Console.ReadLine();
+       switch(c)
        {
         case "c":
         case "C":
         case " ":
         case "":
-         num = "3";
+         unknown = "3";
         break;
         default:
         break;
        }
-       // Each unknown prompt overwrites num, so if several sides are left blank only the last one
-       // counts; if none is blank, num stays "0" and nothing is printed.
-       switch(num)
+       // Each unknown side overwrites unknown, so if several sides are left blank only the last one
+       // counts; if none is blank, unknown stays "0" and nothing is printed.
+       switch(unknown)
        {
         // c is the hypotenuse, so a = sqrt(c² - b²); c=5, b=4 gives a=3. If b is larger than c the
         // difference is negative and Math.Sqrt returns NaN.
         case "1":
-         double b2 = double.Parse(p2);
-         double c2 = double.Parse(p3);
-         double fas = c2*c2 - b2*b2;
+         double b1 = double.Parse(b);
+         double c1 = double.Parse(c);
+         double fas = c1*c1 - b1*b1;
          System.Console.WriteLine("a={0}",System.Math.Sqrt(fas));
         break;
         // The same as the case above with a and b swapped: c=5, a=3 gives b=4.
         case "2":
-         double a2 = double.Parse(p1);
-         double c21 = double.Parse(p3);
-         double b22 = c21*c21 - a2*a2;
+         double a2 = double.Parse(a);
+         double c2 = double.Parse(c);
+         double b22 = c2*c2 - a2*a2;
          System.Console.WriteLine("b={0}",System.Math.Sqrt(b22));
         break;
         // Both legs are known, so c = sqrt(a² + b²); a=3, b=4 gives c=5.
         case "3":
-         double a21 = double.Parse(p1);
-         double b21 = double.Parse(p2);
-         double c22 = a21*a21 + b21*b21;
+         double a3 = double.Parse(a);
+         double b3 = double.Parse(b);
+         double c22 = a3*a3 + b3*b3;
          System.Console.WriteLine(" ");
          System.Console.WriteLine("c={0}",System.Math.Sqrt(c22));
         break;
@@ -338,8 +338,8 @@ class Interface
          double w = System.Double.Parse(userchoice);
          // Two of each side, so length 3 and width 2 give 10; the shape is treated as a rectangle,
          // not only a square.
-         double hel = w+w+l+l;
-         System.Console.WriteLine("The perimeter of the square is: {0}",hel);
+         double squarePerimeter = w+w+l+l;
+         System.Console.WriteLine("The perimeter of the square is: {0}",squarePerimeter);
          figure = true;
          break;
     
@@ -366,8 +366,8 @@ class Interface
          double trhei = hei*hei;
          double trlen = len*len;
          double trcomb = trhei+trlen;
-         double trtot = len+hei+System.Math.Sqrt(trcomb);
-         System.Console.WriteLine("the perimeter of the triangle is: {0}",trtot);
+         double trianglePerimeter = len+hei+System.Math.Sqrt(trcomb);
+         System.Console.WriteLine("the perimeter of the triangle is: {0}",trianglePerimeter);
          figure = true;
          break;
 
@@ -376,10 +376,10 @@ class Interface
          System.Console.WriteLine("You wish to calculate perimeter of a circle");
          System.Console.Write("radius?:");
          userchoice = System.Console.ReadLine();
-         double cir = System.Double.Parse(userchoice);
+         double radius = System.Double.Parse(userchoice);
          // Circumference is 2r times pi; radius 1 gives about 6.283.
-         double cirres = (cir+cir)*3.1415926535;
-         System.Console.WriteLine("The perimeter of the circle is: {0}",cirres);
+         double circlePerimeter = (radius+radius)*3.1415926535;
+         System.Console.WriteLine("The perimeter of the circle is: {0}",circlePerimeter);
          figure = true;
          break;
 
@@ -414,8 +414,8 @@ class Interface
          double wc = double.Parse(w);
          double hc = double.Parse(h);
          // Length, width and height are all read, so any box works: 2, 3 and 4 give 24.
-         double cre = lc*wc*hc;
-         System.Console.WriteLine("The volume of the cube is: {0}",cre);
+         double cubeVolume = lc*wc*hc;
+         System.Console.WriteLine("The volume of the cube is: {0}",cubeVolume);
          figure = true;
         break;
 
@@ -425,12 +425,12 @@ class Interface
          string prism1 = System.Console.ReadLine();
          System.Console.WriteLine("Height?:");
          string prism2 = System.Console.ReadLine();
-         double pism1 = double.Parse(prism1);
-         double pism2 = double.Parse(prism2);
+         double prismArea = double.Parse(prism1);
+         double prismHeight = double.Parse(prism2);
          // The prism volume is the given triangle area times the height, so the triangle area must
          // be worked out beforehand.
-         double presmres = pism1*pism2;
-         System.Console.WriteLine("The volume of the prism is: {0}", presmres);
+         double prismVolume = prismArea*prismHeight;
+         System.Console.WriteLine("The volume of the prism is: {0}", prismVolume);
          figure = true;
         break;
 
@@ -438,11 +438,11 @@ class Interface
         case "S":
          System.Console.WriteLine("Radius?:");
          string sph = System.Console.ReadLine();
-         double spr = double.Parse(sph);
-         // The product is evaluated left to right, so spr*spr*spr is already a double before
+         double radius = double.Parse(sph);
+         // The product is evaluated left to right, so radius*radius*radius is already a double before
          // "*4/3" and the division is not integer division; radius 2 gives 8*4/3*pi, about 33.51.
-         double spres = spr*spr*spr*4/3*3.141592653589;
-         System.Console.WriteLine("The volume of the sphere is: {0}", spres);
+         double sphereVolume = radius*radius*radius*4/3*3.141592653589;
+         System.Console.WriteLine("The volume of the sphere is: {0}", sphereVolume);
          figure = true;
         break;
        }
