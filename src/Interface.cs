@@ -205,8 +205,7 @@ class Interface
          userchoice = System.Console.ReadLine();
          double height = System.Double.Parse(userchoice);
          // Half of base times height: length 6 and height 4 give 24/2 = 12.
-         double hel = length*height;
-         double triangleArea = hel/2;
+         double triangleArea = length*height/2;
          System.Console.WriteLine("The area of the triangle is: {0}",triangleArea);
          figure = true;
          break;
@@ -218,8 +217,7 @@ class Interface
          userchoice = System.Console.ReadLine();
          double radius = System.Double.Parse(userchoice);
          // Area is r² times pi; radius 2 gives 4*3.1415926535, about 12.566.
-         double cird = radius*radius;
-         double circleArea = cird*3.1415926535;
+         double circleArea = radius*radius*3.1415926535;
          System.Console.WriteLine("The area of the circle is: {0}",circleArea);
          figure = true;
          break;
@@ -289,23 +287,20 @@ class Interface
         case "1":
          double b1 = double.Parse(b);
          double c1 = double.Parse(c);
-         double fas = c1*c1 - b1*b1;
-         System.Console.WriteLine("a={0}",System.Math.Sqrt(fas));
+         System.Console.WriteLine("a={0}",System.Math.Sqrt(c1*c1 - b1*b1));
         break;
         // The same as the case above with a and b swapped: c=5, a=3 gives b=4.
         case "2":
          double a2 = double.Parse(a);
          double c2 = double.Parse(c);
-         double b22 = c2*c2 - a2*a2;
-         System.Console.WriteLine("b={0}",System.Math.Sqrt(b22));
+         System.Console.WriteLine("b={0}",System.Math.Sqrt(c2*c2 - a2*a2));
         break;
         // Both legs are known, so c = sqrt(a² + b²); a=3, b=4 gives c=5.
         case "3":
          double a3 = double.Parse(a);
          double b3 = double.Parse(b);
-         double c22 = a3*a3 + b3*b3;
          System.Console.WriteLine(" ");
-         System.Console.WriteLine("c={0}",System.Math.Sqrt(c22));
+         System.Console.WriteLine("c={0}",System.Math.Sqrt(a3*a3 + b3*b3));
         break;
        }
        break;
@@ -363,10 +358,7 @@ class Interface
          double hei = Double.Parse(userchoice);
          // The drawn triangle is right-angled, so the third side is the hypotenuse sqrt(len² +
          // hei²); length 3 and height 4 give 3+4+5 = 12.
-         double trhei = hei*hei;
-         double trlen = len*len;
-         double trcomb = trhei+trlen;
-         double trianglePerimeter = len+hei+System.Math.Sqrt(trcomb);
+         double trianglePerimeter = len+hei+System.Math.Sqrt(hei*hei+len*len);
          System.Console.WriteLine("the perimeter of the triangle is: {0}",trianglePerimeter);
          figure = true;
          break;
